@@ -1,0 +1,15 @@
+namespace Pucek.Domain
+{
+	/// <summary>
+	/// Reprezentuje pencetrického celé číslo
+	/// </summary>
+	public interface IRandomNumber
+	{
+		/// <summary>
+		/// Vygeneruje náhodné celé číslo
+		/// </summary>
+		/// <param name="min">Minimální hodnota - včetně</param>
+		/// <param name="max">Maximální hodnota - nevčetně</param>
+		int Generate(int min, int max);
+	}
+}
