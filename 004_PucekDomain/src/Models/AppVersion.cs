@@ -7,6 +7,6 @@ namespace Pucek.Domain.Models
     /// </summary>
     public static class AppVersion
     {
-        public static Version Version { get; } = new Version(5, 0);
+        public static CommonLibrary.Version Version { get; } = new CommonLibrary.Version(5, 0);
     }
 }
