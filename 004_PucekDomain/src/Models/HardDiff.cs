@@ -64,7 +64,7 @@ namespace Pucek.Domain.Models
 			highestCards = cards.Where(c => c.Suit != trump).ToList();
 			if (highestCards.Any())
 			{
-				var suitCounts = CardHelper.GetSuitCounts(highestCards.Concat(playedCards).ToList());
+				var suitCounts = CardHelper.GetSuitCounts(highestCards.Concat(playedCards.Where(p => highestCards.Any(c => c.Suit == p.Suit))).ToList());
 				IEnumerable<ECardSuit> maxSuit = null;
 				// Holding some trumps, pick the longest side suit; holding none, pick the
 				// shortest. Among tied suits, take the highest card.
