@@ -27,10 +27,10 @@ internal class PlayerRoleDecider : IPlayerRoleDecider
         IList<ERole> availableRoles = GetAvailableRoles(players);
         APlayer[] playersArray = players.ToArray();
 
-        // Sorts by role and then by points; Array.Sort is not stable, so ties in points are not
-        // guaranteed to keep the role order.
+        // Sorts by role and then by points; OrderByDescending is stable, so ties in points keep
+        // the role order.
         Array.Sort(playersArray, (i1, i2) => i2.Role - i1.Role);
-        Array.Sort(playersArray, (i1, i2) => i2.Points.Count - i1.Points.Count);
+        playersArray = playersArray.OrderByDescending(p => p.Points.Count).ToArray();
 
         for (int i = 0; i < availableRoles.Count; i++)
         {
