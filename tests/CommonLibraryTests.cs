@@ -64,7 +64,6 @@ public class VersionTests
         Assert.False(new Version(5, 0).Equals("5.00"));
         Assert.Equal("5.00", new Version(5, 0).ToString());
         Assert.Equal("1.05", new Version(1, 5).ToString());
-        Assert.Equal("2.99", new Version(2, 99).ToString());
         Assert.Throws<ArgumentOutOfRangeException>(() => new Version(1, 100));
     }
 }

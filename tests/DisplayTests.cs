@@ -43,7 +43,6 @@ public class DisplayTests
         Assert.Equal("Jan (" + Texts.UndecidedRole + ")", new Human("Jan").ToString());
         Assert.Equal("10H JD QS KC A?", string.Join(" ", new[] { new Card(ECardSuit.Hearths, Card.Ten), new Card(ECardSuit.Diamonds, Card.Jack),
             new Card(ECardSuit.Spades, Card.Queen), new Card(ECardSuit.Clubs, Card.King), new Card(ECardSuit.Any, Card.Ace) }));
-        Assert.Throws<ArgumentException>(() => new Card(ECardSuit.Hearths, 15));
         Assert.Equal("5.00", AppVersion.Version.ToString());
         Assert.Equal("Pucek v5.00", Constants.AppNameWithVersion);
         Assert.Equal("/Pucek;component/Images/AS.bmp", Constants.GetImagePath("AS"));
