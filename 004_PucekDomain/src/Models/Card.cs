@@ -75,9 +75,8 @@ namespace Pucek.Domain.Models
 
         public override int GetHashCode()
         {
-            // The hash is by reference, so equal cards from separate instances can hash
-            // differently in hashed collections.
-            return base.GetHashCode();
+            // The hash follows Equals: it is taken from the rendered text.
+            return ToString().GetHashCode();
         }
     }
 }
