@@ -46,10 +46,10 @@ internal class DealingHelper : IDealingHelper
                 // refusal the next choice is accepted automatically.
                 if (!king.HasFoldedCards)
                 {
-                    Boolean hasFolded = king.Difficulty.AcceptTrump(
+                    Boolean hasAccepted = king.Difficulty.AcceptTrump(
                         king.Cards, trump, king.HasFoldedCards);
 
-                    if (!hasFolded)
+                    if (!hasAccepted)
                     {
                         king.HasFoldedCards = true;
                         trump = ECardSuit.Any;
