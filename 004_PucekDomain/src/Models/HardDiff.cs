@@ -11,16 +11,16 @@ namespace Pucek.Domain.Models
 	public class HardDiff : ADifficulty
 	{
 		/// <summary>
-		/// The table passed to the base maps card values 14 down to 10 to weights; here only value
-		/// 10 gets a low weight.
+		/// The table passed to the base maps cards from the ace down to the ten to weights; here only
+		/// the ten gets a low weight.
 		/// </summary>
 		public HardDiff(IRandomNumber random) : base(random, new Dictionary<byte, int>
 		{
-			{ 14, 100 },
-			{ 13, 100 },
-			{ 12, 100 },
-			{ 11, 100 },
-			{ 10, 10 }
+			{ Card.Ace, 100 },
+			{ Card.King, 100 },
+			{ Card.Queen, 100 },
+			{ Card.Jack, 100 },
+			{ Card.Ten, 10 }
 		})
 		{
 		}

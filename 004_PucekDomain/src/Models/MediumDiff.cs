@@ -11,15 +11,15 @@ namespace Pucek.Domain.Models
 	public class MediumDiff : ADifficulty
 	{
 		/// <summary>
-		/// Values 11 and 10 get lower weights here than at the hard level.
+		/// The jack and the ten get lower weights here than at the hard level.
 		/// </summary>
 		public MediumDiff(IRandomNumber random) : base(random, new Dictionary<byte, int>
 		{
-			{ 14, 100 },
-			{ 13, 100 },
-			{ 12, 100 },
-			{ 11, 90 },
-			{ 10, 75 }
+			{ Card.Ace, 100 },
+			{ Card.King, 100 },
+			{ Card.Queen, 100 },
+			{ Card.Jack, 90 },
+			{ Card.Ten, 75 }
 		})
 		{
 		}
