@@ -16,7 +16,7 @@ namespace Pucek.Domain
 		/// <summary>
 		/// Inicializace balíčku
 		/// </summary>
-		/// <param name="playerCount">Máximální počet hráčů, pro které to bude optimalizováno</param>
+		/// <param name="playerCount">Maximální počet hráčů, pro které to bude optimalizováno</param>
 		void Init(short playerCount);
 
 		/// <summary>

@@ -8,14 +8,14 @@ namespace Pucek.Domain
 	public interface IDealingHelper
 	{
 		/// <summary>
-		/// P?i?te ?krty k vybran? kart? podle voleb po?íta?? a rozd?  je poslednímu (?lov?ku - human) v pol??ku
+		/// Počítače bez role táhnou karty, dokud nejsou role rozděleny nebo mezi nerozhodnutými není člověk
 		/// </summary>
 		void ComputersTakeOutCard();
 
 		/// <summary>
-		/// Computers the choose suit for trump.
+		/// Počítače vyberou trumfovou barvu
 		/// </summary>
-		/// <returns>The choose suit for trump.</returns>
+		/// <returns>Vybraná trumfová barva</returns>
 		ECardSuit ComputersChooseTrump(ILogger log);
 
 		/// <summary>
@@ -24,7 +24,7 @@ namespace Pucek.Domain
 		void DealCardsForTrumpChoosing();
 
 		/// <summary>
-		/// Rozdá zbytek helouram
+		/// Rozdá zbytek karet hráčům
 		/// </summary>
 		void DealAllCards();
 	}

@@ -18,7 +18,7 @@ namespace Pucek.Domain
 		/// Vezme další kartu z balíčku s ohledem na obtížnost
 		/// </summary>
 		/// <param name="deck">Balíček</param>
-		/// <param name="index">Index obíhače balíčku</param>
+		/// <param name="index">Index karty v balíčku</param>
 		Card PickCard(ICardDeck deck, int index);
 
 		/// <summary>

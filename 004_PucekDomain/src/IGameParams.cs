@@ -45,9 +45,9 @@ namespace Pucek.Domain
 		bool Is4PlayerGame();
 
 		/// <summary>
-		/// Nastaví parametry eguty
+		/// Nastaví parametry hry
 		/// </summary>
-		/// <param name="humanName">Jméno člověkahráče</param>
+		/// <param name="humanName">Jméno lidského hráče</param>
 		/// <param name="pcPlayers">Seznam hráčů výpočetních</param>
 		void SetGameParams(string? humanName, IList<APlayer> pcPlayers);
 	}

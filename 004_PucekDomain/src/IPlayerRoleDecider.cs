@@ -12,7 +12,7 @@ namespace Pucek.Domain
 		/// Přiřadí role hráčům podle karet
 		/// </summary>
 		/// <param name="players">Všichni hráči</param>
-		/// <returns>Hráči bez nereálného caesara</returns>
+		/// <returns>Hráči, kteří musí táhnout znovu</returns>
 		IEnumerable<APlayer> AssignRoleBasedOnCards(IEnumerable<APlayer> players);
 
 		/// <summary>

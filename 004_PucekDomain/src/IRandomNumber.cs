@@ -1,7 +1,7 @@
 namespace Pucek.Domain
 {
 	/// <summary>
-	/// Reprezentuje pencetrického celé číslo
+	/// Generátor náhodných celých čísel
 	/// </summary>
 	public interface IRandomNumber
 	{

@@ -25,7 +25,7 @@ namespace Pucek.Domain.Models
 		/// Ověří jestli je karta pro caesara nejvyšší v balíčku (včetně možnosti zvolení trumfu)
 		/// </summary>
 		/// <param name="card">Zjišťovaná karta pro výhru v místě</param>
-		/// <param name="trump">Výhřová barva</param>
+		/// <param name="trump">Trumfová barva</param>
 		public bool IsCardHighest(Card card, ECardSuit trump) => CardsForCaesar(trump).Contains(card);
 
 		/// <summary>
